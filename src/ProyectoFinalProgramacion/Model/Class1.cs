@@ -35,7 +35,7 @@ namespace Model
                            "Dni: " + dni;
 
             SmtpClient MiSmtpClient = new SmtpClient();
-                    MiSmtpClient.Host = "smtp.gmail.com"; //Ingresar servidor de envio 
+                    MiSmtpClient.Host = WebConfigurationManager.AppSettings["servidor_smtp"] ?? "smtp.gmail.com"; //Ingresar servidor de envio 
                     MiSmtpClient.Port = 587;
                     MiSmtpClient.Credentials = new System.Net.NetworkCredential("correo@gmail.com", "+++++++"); //cuenta de correo electronico que sera usado para envio
                     //si el servidor utiliza SSL hay que colocar true, sino desactivarla con false
