@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Mail;
 using Model;
 using Xunit;
 
@@ -40,6 +41,7 @@ namespace Pruebas
         {
             Exception error = Assert.Throws<Exception>(() => new Enviar_correo_electronico().Enviar_Email(datos));
             Assert.Equal("No se ha podido enviar el email", error.Message);
+            Assert.IsType<SmtpException>(error.InnerException);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Model
             }
             catch (Exception ex)//Si el mensaje no ha podido ser enviado, mostramos un mensaje de error
             {
-                throw new Exception("No se ha podido enviar el email", ex.InnerException);
+                throw new Exception("No se ha podido enviar el email", ex);
             }
             finally
             {
